@@ -1,0 +1,115 @@
+using System.Net.Http;
+using System.Threading.Tasks;
+using System;
+using System.Threading;
+using System.Windows;
+
+namespace OutputUtils
+{
+	internal static class WebRequestRetryer
+	{
+		private const int MaxRetries = 5;
+
+		private static int _masterThreadId = -1;
+
+		private static bool _shouldRetry;
+
+		private static readonly object ThreadLock = new object();
+
+		private static string _errorTitle;
+
+		private static string _errorBody;
+		
+		public static void SetErrorText(string title, string body)
+		{
+			_errorTitle = title;
+			_errorBody = body;
+		}
+
+		/// <summary>
+		/// This method will run the web request repeatedly for each failure.
+		/// </summary>
+		public static async Task<HttpResponseMessage> DoRequestAsync(Func<Task<HttpResponseMessage>> request, CancellationToken cancelToken)
+		{
+			int retryCounter = 0;
+			while (retryCounter < MaxRetries)
+			{
+				bool isLastTry = retryCounter == MaxRetries - 1;
+				try
+				{
+					var response = await request().ConfigureAwait(false);
+					// We succeeded, but we should ensure the master thread has
+					// been canceled before we continue
+					if (_masterThreadId == Environment.CurrentManagedThreadId)
+					{
+						// Clearing the owner lets the next failure prompt the user again.
+						_masterThreadId = -1;
+					}
+					return response;
+				}
+				catch (HttpRequestException)
+				{
+					if (!isLastTry)
+					{
+						// Waits 2^n seconds plus up to 1 s of jitter, so 1, 2, 4 and 8 s;
+						// cancellation during the wait throws out of the method.
+						await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
+					}
+				}
+				catch (TaskCanceledException)
+				{
+					// With the token not cancelled, this is taken as a timeout and retried like a
+					// network failure.
+					if (!cancelToken.IsCancellationRequested && !isLastTry)
+					{
+						await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
+					}
+				}
+				catch
+				{
+					// Most exceptions (like NPE) are uninstructive to retry, 
+					// but we might want to analyze situations someday.
+					// That's why we catch, but do not handle.
+					isLastTry = true;
+				}
+
+				if (cancelToken.IsCancellationRequested)
+				{
+					return null;
+				}
+
+				if (isLastTry)
+				{
+					ShowOrWaitForErrorMessageBox();
+					if (_shouldRetry)
+					{
+						// The increment below makes the next round start at 1, giving four more
+						// tries with a first wait of about 2 s.
+						retryCounter = 0;
+					}
+					else
+					{
+						return null;
+					}
+				}
+
+				retryCounter += 1;
+			}
+
+			return null;
+		}
+		
+		private static void ShowOrWaitForErrorMessageBox()
+		{
+			lock (ThreadLock)
+			{
+				// This means no one has gotten here first
+				if (_masterThreadId == -1 || _masterThreadId == Environment.CurrentManagedThreadId)
+				{
+					_masterThreadId = Environment.CurrentManagedThreadId;
+					_shouldRetry = MessageBox.Show(_errorBody, _errorTitle, MessageBoxButton.YesNo) == MessageBoxResult.Yes;
+				}
+			}
+		}
+	}
+}
