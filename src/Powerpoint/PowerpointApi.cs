@@ -146,7 +146,7 @@ namespace Powerpoint
                 // Embedded: not linked and saved with the document. Width and height of -1 keep
                 // the file's own size.
                 shape2 = addImageOrVideoDelegate(mediaFilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1f, -1f, -1f, -1f);
-                shape2.Name = "Snagit_" + Path.GetFileNameWithoutExtension(mediaFilePath);
+                shape2.Name = PowerpointApiPresentationUtils.InsertedShapePrefix + Path.GetFileNameWithoutExtension(mediaFilePath);
             }
             else
             {

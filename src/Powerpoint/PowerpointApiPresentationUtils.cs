@@ -15,6 +15,11 @@ namespace Powerpoint
 	/// </summary>
 	internal sealed class PowerpointApiPresentationUtils
 	{
+		/// <summary>
+		/// Starts the name of every shape that this tool inserts.
+		/// </summary>
+		public const string InsertedShapePrefix = "Snagit_";
+
 		private readonly Application _powerpointApp;
 
 		public PowerpointApiPresentationUtils( Application powerpointApp )
@@ -82,7 +87,7 @@ namespace Powerpoint
 		}
 
 		/// <summary>
-		/// Returns the first placeholder of type Object that is not named with "Snagit_"; if none
+		/// Returns the first placeholder of type Object that is not named with InsertedShapePrefix; if none
 		/// matches, the last shape looked at is returned, and null only when the slide has no
 		/// shapes.
 		/// </summary>
@@ -96,7 +101,7 @@ namespace Powerpoint
 				shpShape = shapes[i];
 				// Shapes added by this tool are skipped so a previously inserted capture is never
 				// chosen as the target.
-				if (shpShape.Name.Contains("Snagit_"))
+				if (shpShape.Name.Contains(InsertedShapePrefix))
 					continue;
 
 				if ( shpShape.PlaceholderFormat.Type == PpPlaceholderType.ppPlaceholderObject )
