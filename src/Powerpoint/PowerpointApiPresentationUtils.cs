@@ -16,7 +16,7 @@ namespace Powerpoint
 	internal sealed class PowerpointApiPresentationUtils
 	{
 		/// <summary>
-		/// Starts the name of every shape that this tool inserts.
+		/// Starts the name that AddMediaToPresentation gives each media shape it embeds.
 		/// </summary>
 		public const string InsertedShapePrefix = "Snagit_";
 
