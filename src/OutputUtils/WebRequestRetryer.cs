@@ -10,7 +10,11 @@ namespace OutputUtils
 	{
 		private const int MaxRetries = 5;
 
-		private static int _masterThreadId = -1;
+		/// <summary>
+		/// The call that owns the prompt, or null. A call and not a thread, because a call may go
+		/// on on another pool thread after each await.
+		/// </summary>
+		private static object _masterCall;
 
 		private static bool _shouldRetry;
 
@@ -31,84 +35,96 @@ namespace OutputUtils
 		/// </summary>
 		public static async Task<HttpResponseMessage> DoRequestAsync(Func<Task<HttpResponseMessage>> request, CancellationToken cancelToken)
 		{
+			object call = new object();
 			int retryCounter = 0;
-			while (retryCounter < MaxRetries)
+			try
 			{
-				bool isLastTry = retryCounter == MaxRetries - 1;
-				try
+				while (retryCounter < MaxRetries)
 				{
-					var response = await request().ConfigureAwait(false);
-					// We succeeded, but we should ensure the master thread has
-					// been canceled before we continue
-					if (_masterThreadId == Environment.CurrentManagedThreadId)
+					bool isLastTry = retryCounter == MaxRetries - 1;
+					try
 					{
-						// Clearing the owner lets the next failure prompt the user again.
-						_masterThreadId = -1;
+						var response = await request().ConfigureAwait(false);
+						return response;
 					}
-					return response;
-				}
-				catch (HttpRequestException)
-				{
-					if (!isLastTry)
+					catch (HttpRequestException)
 					{
-						// Waits 2^n seconds plus up to 1 s of jitter, so 1, 2, 4 and 8 s;
-						// cancellation during the wait throws out of the method.
-						await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
+						if (!isLastTry)
+						{
+							// Waits 2^n seconds plus up to 1 s of jitter, so 1, 2, 4 and 8 s;
+							// cancellation during the wait throws out of the method.
+							await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
+						}
 					}
-				}
-				catch (TaskCanceledException)
-				{
-					// With the token not cancelled, this is taken as a timeout and retried like a
-					// network failure.
-					if (!cancelToken.IsCancellationRequested && !isLastTry)
+					catch (TaskCanceledException)
 					{
-						await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
+						// With the token not cancelled, this is taken as a timeout and retried like a
+						// network failure.
+						if (!cancelToken.IsCancellationRequested && !isLastTry)
+						{
+							await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
+						}
 					}
-				}
-				catch
-				{
-					// Most exceptions (like NPE) are uninstructive to retry, 
-					// but we might want to analyze situations someday.
-					// That's why we catch, but do not handle.
-					isLastTry = true;
-				}
+					catch
+					{
+						// Most exceptions (like NPE) are uninstructive to retry, 
+						// but we might want to analyze situations someday.
+						// That's why we catch, but do not handle.
+						isLastTry = true;
+					}
 
-				if (cancelToken.IsCancellationRequested)
-				{
-					return null;
-				}
-
-				if (isLastTry)
-				{
-					ShowOrWaitForErrorMessageBox();
-					if (_shouldRetry)
-					{
-						// The increment below makes the next round start at 1, giving four more
-						// tries with a first wait of about 2 s.
-						retryCounter = 0;
-					}
-					else
+					if (cancelToken.IsCancellationRequested)
 					{
 						return null;
 					}
+
+					if (isLastTry)
+					{
+						if (ShowOrWaitForErrorMessageBox(call))
+						{
+							// The increment below makes the next round start at 1, giving four more
+							// tries with a first wait of about 2 s.
+							retryCounter = 0;
+						}
+						else
+						{
+							return null;
+						}
+					}
+
+					retryCounter += 1;
 				}
 
-				retryCounter += 1;
+				return null;
 			}
-
-			return null;
+			finally
+			{
+				// However the call ends, clearing its ownership lets the next failure prompt the
+				// user again.
+				lock (ThreadLock)
+				{
+					if (_masterCall == call)
+					{
+						_masterCall = null;
+					}
+				}
+			}
 		}
 		
-		private static void ShowOrWaitForErrorMessageBox()
+		/// <summary>
+		/// Returns the answer, read under the lock, that this call shows or waits for.
+		/// </summary>
+		private static bool ShowOrWaitForErrorMessageBox(object call)
 		{
 			lock (ThreadLock)
 			{
 				// This means no one has gotten here first
-				if (_masterThreadId == -1 || _masterThreadId == Environment.CurrentManagedThreadId)
+				if (_masterCall == null || _masterCall == call)
 				{
-					_masterThreadId = Environment.CurrentManagedThreadId;
+					_masterCall = call;
 					_shouldRetry = MessageBox.Show(_errorBody, _errorTitle, MessageBoxButton.YesNo) == MessageBoxResult.Yes;
 				}
+				return _shouldRetry;
 			}
 		}
 	}
