@@ -195,9 +195,10 @@ namespace Powerpoint
                 shape2.ScaleWidth(1f, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
                 float slideWidth = powerpointApp.ActiveWindow.Presentation.PageSetup.SlideWidth;
                 float slideHeight = powerpointApp.ActiveWindow.Presentation.PageSetup.SlideHeight;
-                // Fits the longer side to the slide. For example, a 1920x1080 shape on a 960x540
-                // slide is wider than tall, so the factor is 960 / 1920 = 0.5, giving 960x540.
-                float num2 = (shape2.Width > shape2.Height) ? (slideWidth / shape2.Width) : (slideHeight / shape2.Height);
+                // The smaller of the two factors keeps both sides within the slide. For example, on a
+                // 960x540 slide a 1920x1080 shape gets 0.5, giving 960x540, and a 1000x1000 one
+                // gets 0.54, giving 540x540.
+                float num2 = Math.Min(slideWidth / shape2.Width, slideHeight / shape2.Height);
                 shape2.ScaleHeight(num2, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
                 shape2.ScaleWidth(num2, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
                 shape2.Left = (slideWidth - shape2.Width) / 2f;
