@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interop;
 using System.Windows.Navigation;
 using Powerpoint;
 
@@ -27,8 +26,9 @@ namespace OutputUtils
 				intPtr, 
 				true);
 
-			// The last argument, 4, is the byte size of the int allocated above.
-			NativeMethods.InternetSetOption(new WindowInteropHelper(window).Handle, NativeMethods.INTERNET_OPTION_SUPPRESS_BEHAVIOR, 
+			// The option is process-wide, so it is set with a null internet handle (a window
+			// handle is none). The last argument, 4, is the byte size of the int allocated above.
+			NativeMethods.InternetSetOption(IntPtr.Zero, NativeMethods.INTERNET_OPTION_SUPPRESS_BEHAVIOR, 
 				intPtr, 
 				4);
 
