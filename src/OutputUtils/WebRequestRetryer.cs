@@ -67,10 +67,9 @@ namespace OutputUtils
 					}
 					catch
 					{
-						// Most exceptions (like NPE) are uninstructive to retry, 
-						// but we might want to analyze situations someday.
-						// That's why we catch, but do not handle.
-						isLastTry = true;
+						// Most exceptions (like NPE) are uninstructive to retry,
+						// so they reach the caller instead of the network prompt.
+						throw;
 					}
 
 					if (cancelToken.IsCancellationRequested)
