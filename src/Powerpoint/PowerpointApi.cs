@@ -32,13 +32,13 @@ namespace Powerpoint
             {
                 return 0;
             }
-            int num = 0;
+            int count = 0;
             Presentations presentations = powerpointApp.Presentations;
             if (presentations != null)
             {
-                num = presentations.Count;
+                count = presentations.Count;
             }
-            return num;
+            return count;
         }
 
         public static bool AddMediaToPresentation(string mediaFilePath, FileFormat mediaFormat, bool openNewPresentation, IntPtr parentHwnd, out string presentationName, out bool cancelled)
@@ -82,24 +82,24 @@ namespace Powerpoint
             {
                 return false;
             }
-            bool flag = PowerpointOutput.PrefManager.Preferences.InsertNewSlide;
+            bool addNewSlide = PowerpointOutput.PrefManager.Preferences.InsertNewSlide;
             PowerpointApiPresentationUtils powerpointApiPresentationUtils = new PowerpointApiPresentationUtils(powerpointApp);
             // With no presentation open, or when a new one is requested, a slide is always added,
             // whatever InsertNewSlide says.
             if (GetNumberOfOpenPresentations() < 1)
             {
                 powerpointApiPresentationUtils.CreateNewPresentation();
-                flag = true;
+                addNewSlide = true;
             }
             else if (openNewPresentation)
             {
                 powerpointApiPresentationUtils.CreateNewPresentation();
-                flag = true;
+                addNewSlide = true;
             }
-            // Uses the preference InsertNewSlide, not flag, so a forced new slide still gets the
+            // Uses the preference InsertNewSlide, not addNewSlide, so a forced new slide still gets the
             // layout for the configured mode.
             PpSlideLayout layout = powerpointApiPresentationUtils.DetermineSlideLayout(PowerpointOutput.PrefManager.Preferences.CurrentLayout, PowerpointOutput.PrefManager.Preferences.InsertNewSlide);
-            if (flag)
+            if (addNewSlide)
             {
                 PowerPoint.Slides slides = powerpointApp.ActiveWindow.Presentation.Slides;
                 slides.Add(slides.Count + 1, layout).Select();
@@ -112,97 +112,97 @@ namespace Powerpoint
                 return false;
             }
             
-            List<PowerPoint.Shape> list = null;
-            PowerPoint.Shape shape = null;
-            double num;
+            List<PowerPoint.Shape> placeholdersBeforeAdd = null;
+            PowerPoint.Shape targetPlaceholder = null;
+            double version;
             // The version string is parsed with the invariant culture so the decimal point reads
-            // the same in every locale. If parsing fails, num stays 0 and the single-placeholder
+            // the same in every locale. If parsing fails, version stays 0 and the single-placeholder
             // path below is taken.
-            double.TryParse(powerpointApp.Version, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out num);
+            double.TryParse(powerpointApp.Version, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out version);
             // Versions below 14, and all video, go into the bounds of the first placeholder
             // instead.
-            if (num < 14.0 || ExtensionsMethods.IsOfType(mediaFormat, TechSmith.ExtensibilityFramework.Plugins.FileFormatType.Video))
+            if (version < 14.0 || ExtensionsMethods.IsOfType(mediaFormat, TechSmith.ExtensibilityFramework.Plugins.FileFormatType.Video))
             {
-                shape = PowerpointApiPresentationUtils.FindFirstPlaceholderShape(slide);
+                targetPlaceholder = PowerpointApiPresentationUtils.FindFirstPlaceholderShape(slide);
             }
             else
             {
                 // Records the placeholders before the insert so the list can be compared with the
                 // placeholders left afterwards. When no placeholder was taken (-1), the picture is
                 // stretched over the whole slide.
-                list = new List<PowerPoint.Shape>();
+                placeholdersBeforeAdd = new List<PowerPoint.Shape>();
                 Placeholders placeholders = slide.Shapes.Placeholders;
                 for (int i = 1; i <= placeholders.Count; i++)
                 {
-                    list.Add(placeholders[i]);
+                    placeholdersBeforeAdd.Add(placeholders[i]);
                 }
             }
             Microsoft.Office.Interop.PowerPoint.Shapes shapes = powerpointApp.ActiveWindow.Selection.SlideRange.Shapes;
             // Both methods share one parameter list, so one delegate can bind either.
             AddImageOrVideoDelegate addImageOrVideoDelegate = ExtensionsMethods.IsOfType(mediaFormat, TechSmith.ExtensibilityFramework.Plugins.FileFormatType.Video) ? new AddImageOrVideoDelegate(shapes.AddMediaObject2) : new AddImageOrVideoDelegate(shapes.AddPicture);
-            PowerPoint.Shape shape2;
+            PowerPoint.Shape mediaShape;
             if (PowerpointOutput.PrefManager.Preferences.Embed)
             {
                 // Embedded: not linked and saved with the document. Width and height of -1 keep
                 // the file's own size.
-                shape2 = addImageOrVideoDelegate(mediaFilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1f, -1f, -1f, -1f);
-                shape2.Name = PowerpointApiPresentationUtils.InsertedShapePrefix + Path.GetFileNameWithoutExtension(mediaFilePath);
+                mediaShape = addImageOrVideoDelegate(mediaFilePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1f, -1f, -1f, -1f);
+                mediaShape.Name = PowerpointApiPresentationUtils.InsertedShapePrefix + Path.GetFileNameWithoutExtension(mediaFilePath);
             }
             else
             {
                 // Linked: only a reference is stored, so the file saved for linking must stay
                 // where it was written.
-                shape2 = addImageOrVideoDelegate(mediaFilePath, MsoTriState.msoTrue, MsoTriState.msoFalse, -1f, -1f, -1f, -1f);
+                mediaShape = addImageOrVideoDelegate(mediaFilePath, MsoTriState.msoTrue, MsoTriState.msoFalse, -1f, -1f, -1f, -1f);
             }
-            if (shape != null)
+            if (targetPlaceholder != null)
             {
-                PowerpointApiPresentationUtils.RepositionShape(shape.Left, shape.Top, shape.Width, shape.Height, shape2);
+                PowerpointApiPresentationUtils.RepositionShape(targetPlaceholder.Left, targetPlaceholder.Top, targetPlaceholder.Width, targetPlaceholder.Height, mediaShape);
             }
-            else if (list != null)
+            else if (placeholdersBeforeAdd != null)
             {
-                Placeholders placeholders2 = slide.Shapes.Placeholders;
-                if (PowerpointApiPresentationUtils.FindReplacedPlaceholder(list, placeholders2) == -1)
+                Placeholders placeholdersAfterAdd = slide.Shapes.Placeholders;
+                if (PowerpointApiPresentationUtils.FindReplacedPlaceholder(placeholdersBeforeAdd, placeholdersAfterAdd) == -1)
                 {
                     PageSetup pageSetup = powerpointApp.ActiveWindow.Presentation.PageSetup;
-                    PowerpointApiPresentationUtils.RepositionShape(0.0f, 0.0f, pageSetup.SlideWidth, pageSetup.SlideHeight, shape2);
+                    PowerpointApiPresentationUtils.RepositionShape(0.0f, 0.0f, pageSetup.SlideWidth, pageSetup.SlideHeight, mediaShape);
                 }
             }
             // Only a slide added in this call is rescaled. Media dropped onto an existing slide
             // keeps the size the placeholder logic gave it.
-            if (PowerpointOutput.PrefManager.Preferences.CurrentLayout == SlideLayout.SlFitToSlide && flag)
+            if (PowerpointOutput.PrefManager.Preferences.CurrentLayout == SlideLayout.SlFitToSlide && addNewSlide)
             {
                 MsoTriState relativeToOriginalSize = MsoTriState.msoTrue;
-                MsoShapeType type = shape2.Type;
-                bool flag2;
+                MsoShapeType type = mediaShape.Type;
+                bool scaleFromCurrentSize;
                 // Groups and OLE controls are scaled relative to their current size instead of
                 // their original size.
                 if (type == MsoShapeType.msoGroup || type == MsoShapeType.msoOLEControlObject)
                 {
-                    flag2 = true;
+                    scaleFromCurrentSize = true;
                 }
                 else
                 {
-                    flag2 = false;
+                    scaleFromCurrentSize = false;
                 }
-                if (flag2)
+                if (scaleFromCurrentSize)
                 {
                     relativeToOriginalSize = MsoTriState.msoFalse;
                 }
-                shape2.LockAspectRatio = MsoTriState.msoTrue;
+                mediaShape.LockAspectRatio = MsoTriState.msoTrue;
                 // Scaling by 1 first puts the shape back to a known size, so the factor below is
                 // worked out from that size and not from whatever size the insert produced.
-                shape2.ScaleHeight(1f, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
-                shape2.ScaleWidth(1f, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
+                mediaShape.ScaleHeight(1f, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
+                mediaShape.ScaleWidth(1f, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
                 float slideWidth = powerpointApp.ActiveWindow.Presentation.PageSetup.SlideWidth;
                 float slideHeight = powerpointApp.ActiveWindow.Presentation.PageSetup.SlideHeight;
                 // The smaller of the two factors keeps both sides within the slide. For example, on a
                 // 960x540 slide a 1920x1080 shape gets 0.5, giving 960x540, and a 1000x1000 one
                 // gets 0.54, giving 540x540.
-                float num2 = Math.Min(slideWidth / shape2.Width, slideHeight / shape2.Height);
-                shape2.ScaleHeight(num2, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
-                shape2.ScaleWidth(num2, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
-                shape2.Left = (slideWidth - shape2.Width) / 2f;
-                shape2.Top = (slideHeight - shape2.Height) / 2f;
+                float scaleFactor = Math.Min(slideWidth / mediaShape.Width, slideHeight / mediaShape.Height);
+                mediaShape.ScaleHeight(scaleFactor, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
+                mediaShape.ScaleWidth(scaleFactor, relativeToOriginalSize, MsoScaleFrom.msoScaleFromMiddle);
+                mediaShape.Left = (slideWidth - mediaShape.Width) / 2f;
+                mediaShape.Top = (slideHeight - mediaShape.Height) / 2f;
             }
             User32.SetForegroundWindow(parentHwnd);
             powerpointApiPresentationUtils.FlashActivePresentation();
@@ -308,11 +308,11 @@ namespace Powerpoint
             {
                 return false;
             }
-            foreach (List<(string ImagePath, bool IsImage, string Text)> source in from x in stepItems
+            foreach (List<(string ImagePath, bool IsImage, string Text)> stepGroup in from x in stepItems
                                                                                    group x by x.Text into x
                                                                                    select x.ToList())
             {
-                (string ImagePath, bool IsImage, string Text) tuple = source.FirstOrDefault(delegate ((string ImagePath, bool IsImage, string Text) x)
+                (string ImagePath, bool IsImage, string Text) titleItem = stepGroup.FirstOrDefault(delegate ((string ImagePath, bool IsImage, string Text) x)
                 {
                     // The title candidate is the first item whose ImagePath starts with a digit
                     // followed by a period, such as "3. Save".
@@ -324,17 +324,17 @@ namespace Powerpoint
                 });
                 // false only when no item matched, because the default tuple has null strings and
                 // false.
-                bool flag = tuple.ImagePath != null || tuple.IsImage || tuple.Text != null;
-                bool flag2 = source.Any(((string ImagePath, bool IsImage, string Text) x) => x.IsImage);
-                bool flag3 = source.Count(((string ImagePath, bool IsImage, string Text) x) => !x.IsImage) > 1;
+                bool hasTitleItem = titleItem.ImagePath != null || titleItem.IsImage || titleItem.Text != null;
+                bool hasImage = stepGroup.Any(((string ImagePath, bool IsImage, string Text) x) => x.IsImage);
+                bool hasSeveralTexts = stepGroup.Count(((string ImagePath, bool IsImage, string Text) x) => !x.IsImage) > 1;
                 PpSlideLayout layout;
                 // Picture plus two or more text items gives object over text. A picture alone
                 // gives object. No picture gives text only.
-                if (flag2 && flag3)
+                if (hasImage && hasSeveralTexts)
                 {
                     layout = PpSlideLayout.ppLayoutObjectOverText;
                 }
-                else if (flag2)
+                else if (hasImage)
                 {
                     layout = PpSlideLayout.ppLayoutObject;
                 }
@@ -359,31 +359,31 @@ namespace Powerpoint
                     return false;
                 }
                 slide.Select();
-                bool flag4 = false;
-                foreach ((string ImagePath, bool IsImage, string Text) tuple2 in source)
+                bool titleSet = false;
+                foreach ((string ImagePath, bool IsImage, string Text) item in stepGroup)
                 {
-                    if (tuple2.IsImage)
+                    if (item.IsImage)
                     {
-                        shapes.AddPicture(tuple2.ImagePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1f, -1f, -1f, -1f);
+                        shapes.AddPicture(item.ImagePath, MsoTriState.msoFalse, MsoTriState.msoTrue, -1f, -1f, -1f, -1f);
                     }
                     else
                     {
                         // The matching text item, or the first text item when nothing matched,
                         // becomes the title. Only one title is set per slide.
-                        if (!flag4 && ((tuple2.ImagePath == tuple.ImagePath && tuple2.IsImage == tuple.IsImage && tuple2.Text == tuple.Text) || !flag))
+                        if (!titleSet && ((item.ImagePath == titleItem.ImagePath && item.IsImage == titleItem.IsImage && item.Text == titleItem.Text) || !hasTitleItem))
                         {
-                            flag4 = true;
-                            shapes.Title.TextFrame.TextRange.Text = tuple2.ImagePath;
+                            titleSet = true;
+                            shapes.Title.TextFrame.TextRange.Text = item.ImagePath;
                         }
                         else
                         {
                             // Other text is appended, one line each, to the last shape on the
                             // slide when that shape has a text range.
-                            PowerPoint.Shape shape = shapes[shapes.Count];
-                            TextRange textRange = (shape != null) ? shape.TextFrame?.TextRange : null;
+                            PowerPoint.Shape lastShape = shapes[shapes.Count];
+                            TextRange textRange = (lastShape != null) ? lastShape.TextFrame?.TextRange : null;
                             if (textRange != null)
                             {
-                                textRange.Text = textRange.Text + tuple2.ImagePath + Environment.NewLine;
+                                textRange.Text = textRange.Text + item.ImagePath + Environment.NewLine;
                             }
                         }
                     }
