@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 using Powerpoint.Dialogs;
 using Microsoft.Office.Core;
@@ -54,7 +56,7 @@ namespace Powerpoint
                 {
                     CurrentLayout = PowerpointOutput.PrefManager.Preferences.CurrentLayout
                 };
-                PluginDialogResult result = PluginCommon.UI.PluginDialog.ShowPluginDialog(new SlideLayoutDialogContent(model), parentHwnd);
+                PluginDialogResult result = PluginDialog.ShowPluginDialog(new SlideLayoutDialogContent(model), parentHwnd);
                 if (result != PluginDialogResult.Ok)
                 {
                     cancelled = true;
@@ -118,10 +120,10 @@ namespace Powerpoint
             // The version string is parsed with the invariant culture so the decimal point reads
             // the same in every locale. If parsing fails, version stays 0 and the single-placeholder
             // path below is taken.
-            double.TryParse(powerpointApp.Version, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out version);
+            double.TryParse(powerpointApp.Version, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out version);
             // Versions below 14, and all video, go into the bounds of the first placeholder
             // instead.
-            if (version < 14.0 || ExtensionsMethods.IsOfType(mediaFormat, TechSmith.ExtensibilityFramework.Plugins.FileFormatType.Video))
+            if (version < 14.0 || mediaFormat.IsOfType(FileFormatType.Video))
             {
                 targetPlaceholder = PowerpointApiPresentationUtils.FindFirstPlaceholderShape(slide);
             }
@@ -137,9 +139,9 @@ namespace Powerpoint
                     placeholdersBeforeAdd.Add(placeholders[i]);
                 }
             }
-            Microsoft.Office.Interop.PowerPoint.Shapes shapes = powerpointApp.ActiveWindow.Selection.SlideRange.Shapes;
+            PowerPoint.Shapes shapes = powerpointApp.ActiveWindow.Selection.SlideRange.Shapes;
             // Both methods share one parameter list, so one delegate can bind either.
-            AddImageOrVideoDelegate addImageOrVideoDelegate = ExtensionsMethods.IsOfType(mediaFormat, TechSmith.ExtensibilityFramework.Plugins.FileFormatType.Video) ? new AddImageOrVideoDelegate(shapes.AddMediaObject2) : new AddImageOrVideoDelegate(shapes.AddPicture);
+            AddImageOrVideoDelegate addImageOrVideoDelegate = mediaFormat.IsOfType(FileFormatType.Video) ? new AddImageOrVideoDelegate(shapes.AddMediaObject2) : new AddImageOrVideoDelegate(shapes.AddPicture);
             PowerPoint.Shape mediaShape;
             if (PowerpointOutput.PrefManager.Preferences.Embed)
             {
@@ -234,7 +236,7 @@ namespace Powerpoint
                 {
                     list.Add(powerpointApiPresentationUtils.GetPresentationNameByIndex(i));
                 }
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(powerpointApp);
+                Marshal.ReleaseComObject(powerpointApp);
             }
             return list;
         }
@@ -261,7 +263,7 @@ namespace Powerpoint
                 object activeObject = NativeMethods.GetActiveObject("Powerpoint.Application", true);
                 application = (activeObject as PowerPoint.Application);
             }
-            catch (System.Runtime.InteropServices.COMException)
+            catch (COMException)
             {
             }
             if (createNewInstance)
@@ -282,7 +284,7 @@ namespace Powerpoint
         /// <summary>
         /// Matches the parameter list of Shapes.AddPicture and Shapes.AddMediaObject2.
         /// </summary>
-        private delegate PowerPoint.Shape AddImageOrVideoDelegate([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.In] MsoTriState LinkToFile, [System.Runtime.InteropServices.In] MsoTriState SaveWithDocument, [System.Runtime.InteropServices.In] float Left, [System.Runtime.InteropServices.In] float Top, [System.Runtime.InteropServices.In] float Width = -1f, [System.Runtime.InteropServices.In] float Height = -1f);
+        private delegate PowerPoint.Shape AddImageOrVideoDelegate([In][MarshalAs(UnmanagedType.BStr)] string FileName, [In] MsoTriState LinkToFile, [In] MsoTriState SaveWithDocument, [In] float Left, [In] float Top, [In] float Width = -1f, [In] float Height = -1f);
 
         /// <summary>
         /// Builds a new presentation with one slide per distinct Text value, in order of first
