@@ -116,11 +116,10 @@ namespace Powerpoint
             
             List<PowerPoint.Shape> placeholdersBeforeAdd = null;
             PowerPoint.Shape targetPlaceholder = null;
-            double version;
             // The version string is parsed with the invariant culture so the decimal point reads
             // the same in every locale. If parsing fails, version stays 0 and the single-placeholder
             // path below is taken.
-            double.TryParse(powerpointApp.Version, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out version);
+            double.TryParse(powerpointApp.Version, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double version);
             // Versions below 14, and all video, go into the bounds of the first placeholder
             // instead.
             if (version < 14.0 || mediaFormat.IsOfType(FileFormatType.Video))
@@ -175,18 +174,9 @@ namespace Powerpoint
             {
                 MsoTriState relativeToOriginalSize = MsoTriState.msoTrue;
                 MsoShapeType type = mediaShape.Type;
-                bool scaleFromCurrentSize;
                 // Groups and OLE controls are scaled relative to their current size instead of
                 // their original size.
                 if (type == MsoShapeType.msoGroup || type == MsoShapeType.msoOLEControlObject)
-                {
-                    scaleFromCurrentSize = true;
-                }
-                else
-                {
-                    scaleFromCurrentSize = false;
-                }
-                if (scaleFromCurrentSize)
                 {
                     relativeToOriginalSize = MsoTriState.msoFalse;
                 }
@@ -260,8 +250,7 @@ namespace Powerpoint
             PowerPoint.Application application = null;
             try
             {
-                object activeObject = NativeMethods.GetActiveObject("Powerpoint.Application", true);
-                application = (activeObject as PowerPoint.Application);
+                application = NativeMethods.GetActiveObject("Powerpoint.Application", true) as PowerPoint.Application;
             }
             catch (COMException)
             {
@@ -274,7 +263,7 @@ namespace Powerpoint
                 }
                 else
                 {
-                    application = (Activator.CreateInstance(Type.GetTypeFromProgID("Powerpoint.Application")) as PowerPoint.Application);
+                    application = Activator.CreateInstance(Type.GetTypeFromProgID("Powerpoint.Application")) as PowerPoint.Application;
                     application.Visible = MsoTriState.msoCTrue;
                 }
             }
@@ -314,7 +303,7 @@ namespace Powerpoint
                                                                                    group x by x.Text into x
                                                                                    select x.ToList())
             {
-                (string ImagePath, bool IsImage, string Text) titleItem = stepGroup.FirstOrDefault(delegate ((string ImagePath, bool IsImage, string Text) x)
+                (string ImagePath, bool IsImage, string Text) titleItem = stepGroup.FirstOrDefault(x =>
                 {
                     // The title candidate is the first item whose ImagePath starts with a digit
                     // followed by a period, such as "3. Save".
@@ -327,8 +316,8 @@ namespace Powerpoint
                 // false only when no item matched, because the default tuple has null strings and
                 // false.
                 bool hasTitleItem = titleItem.ImagePath != null || titleItem.IsImage || titleItem.Text != null;
-                bool hasImage = stepGroup.Any(((string ImagePath, bool IsImage, string Text) x) => x.IsImage);
-                bool hasSeveralTexts = stepGroup.Count(((string ImagePath, bool IsImage, string Text) x) => !x.IsImage) > 1;
+                bool hasImage = stepGroup.Any(x => x.IsImage);
+                bool hasSeveralTexts = stepGroup.Count(x => !x.IsImage) > 1;
                 PpSlideLayout layout;
                 // Picture plus two or more text items gives object over text. A picture alone
                 // gives object. No picture gives text only.
@@ -345,18 +334,10 @@ namespace Powerpoint
                     layout = PpSlideLayout.ppLayoutText;
                 }
                 PowerPoint.Slide slide = slides.Add(slides.Count + 1, layout);
-                PowerPoint.Shapes shapes;
-                if (slide == null)
-                {
-                    shapes = null;
-                }
-                else
-                {
-                    shapes = slide.Shapes;
-                }
+                PowerPoint.Shapes shapes = slide?.Shapes;
                 // A slide without a title text range stops the whole run with false, and the
                 // slides already added stay in the presentation.
-                if (shapes == null || shapes.Count <= 0 || ((shapes.Title != null) ? shapes.Title.TextFrame?.TextRange : null) == null)
+                if (shapes == null || shapes.Count <= 0 || shapes.Title?.TextFrame?.TextRange == null)
                 {
                     return false;
                 }
@@ -372,7 +353,7 @@ namespace Powerpoint
                     {
                         // The matching text item, or the first text item when nothing matched,
                         // becomes the title. Only one title is set per slide.
-                        if (!titleSet && ((item.ImagePath == titleItem.ImagePath && item.IsImage == titleItem.IsImage && item.Text == titleItem.Text) || !hasTitleItem))
+                        if (!titleSet && (item == titleItem || !hasTitleItem))
                         {
                             titleSet = true;
                             shapes.Title.TextFrame.TextRange.Text = item.ImagePath;
@@ -382,7 +363,7 @@ namespace Powerpoint
                             // Other text is appended, one line each, to the last shape on the
                             // slide when that shape has a text range.
                             PowerPoint.Shape lastShape = shapes[shapes.Count];
-                            TextRange textRange = (lastShape != null) ? lastShape.TextFrame?.TextRange : null;
+                            TextRange textRange = lastShape?.TextFrame?.TextRange;
                             if (textRange != null)
                             {
                                 textRange.Text = textRange.Text + item.ImagePath + Environment.NewLine;
