@@ -85,12 +85,12 @@ namespace OutputUtils
 
 		public static string GetProductVersion()
 		{
-			var resource = Process.GetCurrentProcess().MainModule;
-			if (resource == null)
+			var mainModule = Process.GetCurrentProcess().MainModule;
+			if (mainModule == null)
 			{
 				return string.Empty;
 			}
-			Version version = new Version(resource.FileVersionInfo.ProductVersion);
+			Version version = new Version(mainModule.FileVersionInfo.ProductVersion);
 			return version.ToString(3);
 		}
 	}
