@@ -44,8 +44,7 @@ namespace OutputUtils
 					bool isLastTry = retryCounter == MaxRetries - 1;
 					try
 					{
-						var response = await request().ConfigureAwait(false);
-						return response;
+						return await request().ConfigureAwait(false);
 					}
 					catch (HttpRequestException)
 					{
