@@ -42,6 +42,8 @@ namespace OutputUtils
 				while (retryCounter < MaxRetries)
 				{
 					bool isLastTry = retryCounter == MaxRetries - 1;
+					// Only network failures and timeouts are caught. Most exceptions (like NPE) are
+					// uninstructive to retry, so they reach the caller instead of the network prompt.
 					try
 					{
 						return await request().ConfigureAwait(false);
@@ -63,12 +65,6 @@ namespace OutputUtils
 						{
 							await Task.Delay((1 << retryCounter) * 1000 + new Random().Next(1001), cancelToken);
 						}
-					}
-					catch
-					{
-						// Most exceptions (like NPE) are uninstructive to retry,
-						// so they reach the caller instead of the network prompt.
-						throw;
 					}
 
 					if (cancelToken.IsCancellationRequested)
